@@ -12,6 +12,11 @@ public class AudioManager : MonoBehaviour
     public Sound[] musicSounds, sfxSounds;
     public AudioSource musicSource, sfxSource;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
     public void PlayMusic(string name)
     {
         // The first entry with a matching name wins, and a name with no match plays nothing.

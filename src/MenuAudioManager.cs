@@ -12,6 +12,11 @@ public class MenuAudioManager : MonoBehaviour
     public Sound[] musicSounds;
     public AudioSource musicSource;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
     public void PlayMenuMusic(string name)
     {
         Sound s = Array.Find(musicSounds, x => x.name == name);

@@ -12,6 +12,11 @@ public class TutorialAudioManager : MonoBehaviour
     public Sound[] musicSounds;
     public AudioSource musicSource;
 
+    void Awake()
+    {
+        Instance = this;
+    }
+
     public void PlayTutorialMusic(string name)
     {
         Sound s = Array.Find(musicSounds, x => x.name == name);
