@@ -17,6 +17,7 @@ public class PlayerMovement : MonoBehaviour
     public float normalGravity = 1f;
     public float GravitychangeCooldown = 2f;
     public bool isUpsideDown = false;
+    IEnumerator slowdown;
 
     public void RotatePlayer(bool upsideDown)
     {
@@ -28,7 +29,9 @@ public class PlayerMovement : MonoBehaviour
             GetComponent<Rigidbody2D>().gravityScale= -1;
             // With normalSpeed 5 this gives 10 until Slowdown runs.
             speed = normalSpeed *2;
-            StartCoroutine(Slowdown());
+            if (slowdown != null) StopCoroutine(slowdown);
+            slowdown = Slowdown();
+            StartCoroutine(slowdown);
 
         }
         else

@@ -22,6 +22,7 @@ namespace UnityEngine
         static readonly List<(IEnumerator routine, float resumeAt)> running = new();
 
         public void StartCoroutine(IEnumerator routine) => Advance(routine);
+        public void StopCoroutine(IEnumerator routine) => running.RemoveAll(entry => entry.routine == routine);
 
         // Runs to the next yield: null resumes next frame, WaitForSeconds once that much game time has passed.
         static void Advance(IEnumerator routine)

@@ -103,6 +103,10 @@ public class GameTests
         player.RotatePlayer(true);
         player.RotatePlayer(false);
         Assert.Equal((Quaternion.identity, 1f, 5f), State(player));
+        Time.Step(1f);
+        player.RotatePlayer(true);
+        Time.Step(1.5f);
+        Assert.Equal(10, player.speed);
     }
 
     [Fact]
